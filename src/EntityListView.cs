@@ -245,7 +245,7 @@ namespace ElleLix.Visualization.Controls
 
             set
             {
-                // Any change marks the list as reorder-capable. Drops only reach this command
+                // A bound command marks the list as reorder-capable. Drops only reach this command
                 // through the Drop handler that DragAndDrop attaches, so that command must be
                 // bound too.
                 this.SetValue(EntityListView.ReorderCommandProperty, value);
@@ -734,9 +734,8 @@ namespace ElleLix.Visualization.Controls
             EntityListView source = target as EntityListView;
             if (source != null)
             {
-                // This is set on every change, including a change to null, and nothing shown here
-                // clears it again.
-                source.IsReorderSupported = true;
+                // Reorder is supported while a Reorder command is bound.
+                source.IsReorderSupported = e.NewValue != null;
             }
         }
 

@@ -36,7 +36,7 @@ namespace ElleLix.Visualization.Controls
         public ObservableCollection<TabItem> TabItems
         {
             get { return this.tabItems; }
-            set { this.tabItems = value; }
+            set { this.tabItems = value; this.listbox.ItemsSource = value; }
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace ElleLix.Visualization.Controls
         public ObservableCollection<TabItem> TabItemsMEF
         {
             get { return this.tabItems; }
-            set { this.tabItems = value; }
+            set { this.tabItems = value; this.listbox.ItemsSource = value; }
         }
         #endregion Properties
 

@@ -174,11 +174,14 @@ namespace ElleLix.Visualization.Controls
             // Any ListBox is accepted, not only a Toolbox.
             var listBox = control as ListBox;
 
-            // Only a change to true subscribes the handler. A later change to false leaves an
-            // existing subscription in place.
+            // A change to true subscribes the handler, and a change to false unsubscribes it.
             if ((bool)args.NewValue)
             {
                 listBox.PreviewMouseLeftButtonDown += Listbox_PreviewMouseLeftButtonDown;
+            }
+            else
+            {
+                listBox.PreviewMouseLeftButtonDown -= Listbox_PreviewMouseLeftButtonDown;
             }
         }
 
