@@ -57,7 +57,7 @@ namespace ElleLix.Visualization.Controls
         {
             this.left = left;
             this.top = top;
-            AdornerLayer layer = this.Parent as AdornerLayer;
+            AdornerLayer layer = VisualTreeHelper.GetParent(this) as AdornerLayer;
             if (layer != null)
             {
                 layer.Update(this.AdornedElement);
