@@ -124,7 +124,7 @@ namespace ElleLix.Visualization.Controls
           "SelectedItemsReadOnly",
           typeof(System.Collections.IList),
           typeof(EntityListView),
-          new FrameworkPropertyMetadata(null, SelectedItemsChanged));
+          new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, SelectedItemsChanged));
 
         /// <summary>
         /// These are resource keys resolved from this control's resource scope upward. The

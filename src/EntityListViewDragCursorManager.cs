@@ -342,7 +342,7 @@ namespace ElleLix.Visualization.Controls
             // Get the layer.  This is where we add our "dragAdorner"
             AdornerLayer adornerLayer = AdornerLayer.GetAdornerLayer(this.listView);
 
-            if (this.dragAdorner != null)
+            if (this.dragAdorner != null && adornerLayer != null)
             {
                 adornerLayer.Remove(this.dragAdorner);
             }

@@ -101,6 +101,12 @@ namespace ElleLix.Visualization.Controls
                     // if title is not set, set the same as item name
                     this.OnPropertyChanged("ItemTitle");
                 }
+
+                if (string.IsNullOrEmpty(this.itemTooltip))
+                {
+                    // if tooltip is not set, it shows the item name
+                    this.OnPropertyChanged("ItemTooltip");
+                }
             }
         }
 

@@ -38,7 +38,7 @@ namespace ElleLix.Visualization.Controls
         public REOrderingDragAdorner(UIElement adornedElement) : base(adornedElement)
         {
             this.adornerLayer = AdornerLayer.GetAdornerLayer(adornedElement);
-            this.adornerLayer.Add(this);
+            this.adornerLayer?.Add(this);
 
             this.IsHitTestVisible = false;
         }

@@ -2,7 +2,8 @@
  * Reads a named property from an item and returns its value as text. The first bound value
  * supplies the property name and the second supplies the item. Reflection finds the public
  * property with that name on the item's runtime type. A missing input, an empty name or an unknown
- * property yields Binding.DoNothing, and converting back is not supported.
+ * property yields Binding.DoNothing, a null value yields an empty string, and converting back is
+ * not supported.
  */
 using System;
 using System.Windows.Data;
@@ -39,7 +40,7 @@ namespace ElleLix.Visualization.Controls
                     {
                         // For example, with values {"Caption", item} and item.Caption equal to 42,
                         // the converter returns the string "42".
-                        string val = pInfo.GetValue(classObject).ToString();
+                        string val = System.Convert.ToString(pInfo.GetValue(classObject));
                         return val;
                     }
                 }
