@@ -8,6 +8,6 @@ namespace ElleLix.Visualization.Controls
         /// <summary>
         /// Logged when a drop's data can't be read.
         /// </summary>
-        internal const string UnsupportedDargandDrop = "The data of the drag and drop operation can't be read; the drop is ignored.";
+        internal const string UnsupportedDragAndDrop = "The data of the drag and drop operation can't be read; the drop is ignored.";
     }
 }

@@ -762,7 +762,7 @@ namespace ElleLix.Visualization.Controls
             }
             catch (COMException)
             {
-                ViewApplicationDiagnostics.LogInfo(ControlResources.UnsupportedDargandDrop);
+                ViewApplicationDiagnostics.LogInfo(ControlResources.UnsupportedDragAndDrop);
             }
 
             if (dragData == null)

@@ -730,9 +730,9 @@ namespace ElleLix.Visualization.Controls
             }
 
             ////Finding the number of items selected. This will be used to display the number in the drag visual.
-            foreach (ListItemViewModel item1 in this.listView.ItemsSource)
+            foreach (ListItemViewModel itemViewModel in this.listView.ItemsSource)
             {
-                if (item1.IsSelected)
+                if (itemViewModel.IsSelected)
                 {
                     numberOfItemsSelcted++;
                 }
@@ -844,7 +844,7 @@ namespace ElleLix.Visualization.Controls
             catch (COMException)
             {
                 ////This exception was not handled due to some special scenario. So Adding the exception handling. 
-                this.diagProvider.LogInfo()(ControlResources.UnsupportedDargandDrop);
+                this.diagProvider.LogInfo()(ControlResources.UnsupportedDragAndDrop);
                 return;
             }
 
