@@ -577,8 +577,7 @@ namespace ElleLix.Visualization.Controls
                     return;
                 }
 
-                var headerCollection = headerDataItems;
-                var listLen = headerCollection.Count;
+                var listLen = headerDataItems.Count;
                 if (listLen < 1)
                 {
                     return;
@@ -590,7 +589,7 @@ namespace ElleLix.Visualization.Controls
 
                 // 15 is required for scroll bar of width 10 + padding
                 int required_width = 15;
-                var countImageColumn = headerCollection.Where(x => x.ColumnType == ColumnType.Image).Count<HeaderItem>();
+                var countImageColumn = headerDataItems.Where(x => x.ColumnType == ColumnType.Image).Count<HeaderItem>();
                 if (actualWidth != 0)
                 {
                     // Worked example: ActualWidth 715 with five headers, two of them image
@@ -601,7 +600,7 @@ namespace ElleLix.Visualization.Controls
                 }
 
                 // Create dynamic columns.
-                foreach (var item in headerCollection)
+                foreach (var item in headerDataItems)
                 {
                     // Image columns get the shared cell template, a fixed width of 50 and no
                     // header text. Their cells are rendered through that template, not through a

@@ -456,7 +456,7 @@ namespace ElleLix.Visualization.Controls
                         this.previousscrollMovement = ScrollMovement.Left;
                         if (this.scrollPreviousOffset != 0)
                         {
-                            offsetDistanceFromRightmost = listViewScrollViewer.ScrollableWidth - listViewScrollViewer.HorizontalOffset + this.scrollPreviousOffset - (double)listItemWidth;
+                            offsetDistanceFromRightmost = listViewScrollViewer.ScrollableWidth - listViewScrollViewer.HorizontalOffset + this.scrollPreviousOffset - listItemWidth;
                         }
                         else
                         {

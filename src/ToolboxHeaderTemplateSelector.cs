@@ -74,8 +74,7 @@ namespace ElleLix.Visualization.Controls
                         // Convert.ToBoolean turns null into false and accepts a bool or a string
                         // such as "True". For example, a first item whose flag is true yields the
                         // with-settings template.
-                        bool IsShowngItemSettingOn = System.Convert.ToBoolean(val, CultureInfo.InvariantCulture);
-                        if (IsShowngItemSettingOn)
+                        if (System.Convert.ToBoolean(val, CultureInfo.InvariantCulture))
                         {
                             return HeaderTemplateWithSettingsDataTemplate;
                         }

@@ -40,8 +40,7 @@ namespace ElleLix.Visualization.Controls
                     {
                         // For example, with values {"Caption", item} and item.Caption equal to 42,
                         // the converter returns the string "42".
-                        string val = System.Convert.ToString(pInfo.GetValue(classObject));
-                        return val;
+                        return System.Convert.ToString(pInfo.GetValue(classObject));
                     }
                 }
             }
