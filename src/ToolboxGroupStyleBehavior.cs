@@ -61,9 +61,9 @@ namespace ElleLix.Visualization.Controls
             if (old != null)
                 d.GroupStyle.Remove(old);
 
-            old = args.NewValue as GroupStyle;
-            if (old != null)
-                d.GroupStyle.Add(old);
+            GroupStyle newStyle = args.NewValue as GroupStyle;
+            if (newStyle != null)
+                d.GroupStyle.Add(newStyle);
         }
         #endregion
     }
